@@ -26,7 +26,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Object
     {
-        public GameObject gameObject { get; internal set; }
     }
 
     public class GameObject : Object
@@ -52,7 +51,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : MonoBehaviour, new()
         {
-            var behaviour = new T { gameObject = this };
+            var behaviour = new T();
             behaviours.Add(behaviour);
             return behaviour;
         }
@@ -60,7 +59,7 @@ namespace UnityEngine
         // Calls the named method, private or not, on each of this object's behaviours that has it.
         public void SendMessage(string methodName)
         {
-            foreach (var behaviour in behaviours.ToArray())
+            foreach (var behaviour in behaviours)
                 behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                     ?.Invoke(behaviour, null);
         }
